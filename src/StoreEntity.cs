@@ -1,0 +1,21 @@
+namespace RALNOZA.Store.Client
+{
+    using System = global::System;
+
+    [System.CodeDom.Compiler.GeneratedCode("NJsonSchema", "10.0.22.0 (Newtonsoft.Json v11.0.0.0)")]
+    public class StoreEntity : IStoreInfo
+    {
+        public StoreInfo StoreInfo { get; set; }
+    
+        public ContactsInfo ContactsInfo { get; set; }
+    
+        public System.DateTime? CreationTime { get; set; }
+    
+        public System.Guid Id { get; set; }
+
+        public StoreUserEntity[] StoreUsers { get; set; }
+
+        public System.Guid? StoreId { get; set; }
+    }
+
+}
