@@ -25,6 +25,7 @@ namespace RALNOZA.Store.Client
             if (options == null) throw new ArgumentNullException(nameof(options));
 
             services.Configure(options);
+            services.AddHttpContextAccessor();
             services.AddHttpClient<AlStoreClient>();
             return services;
         }
