@@ -10,8 +10,8 @@ var stores = await client.GetStoreUserList();
 foreach (var store in stores)
     Console.WriteLine($"{store.Name}: {string.Join(", ", store.Users.Select(u => u.Name))}");
 
-var first = await client.GetStoreAsync(new[] { stores[0].StoreId });
-Console.WriteLine($"{first.Single().StoreInfo.Name} lies at {first.Single().StoreInfo.Coordinate}");
+var first = (await client.GetStoreAsync(new[] { stores[0].StoreId })).Single().StoreInfo;
+Console.WriteLine($"{first.Name} lies at {first.Coordinate}");
 
 var person = new Person { IdCardNo = "31010119900101123x" };
 await client.SetSignUpByIdCardNoAsync(new[] { person }, new DateTime(2026, 1, 1), new DateTime(2026, 12, 31));
