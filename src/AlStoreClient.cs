@@ -222,10 +222,10 @@ namespace RALNOZA.Store.Client
 
             // Items with a null AreaId are left out of the request and end up with a null
             // AreaInfo.
-            var linshi = await this.apiClient.AreaInfoAsync(array.Where(q => q.AreaId.HasValue).Select(s => s.AreaId.Value));
+            var areas = await this.apiClient.AreaInfoAsync(array.Where(q => q.AreaId.HasValue).Select(s => s.AreaId.Value));
             foreach (var item in array)
             {
-                item.AreaInfo = linshi.FirstOrDefault(f => f.Id == item.AreaId)?.AreaInfo;
+                item.AreaInfo = areas.FirstOrDefault(f => f.Id == item.AreaId)?.AreaInfo;
             }
         }
 
